@@ -67,7 +67,7 @@ public class CompletionCheck : MonoBehaviour
 				if((Globals.playerspaperchoice == 1)&&(Globals.devilspaperchoice == 3))
 					{
 			 		// Only devil choice 3 has a cut scene on a pass with player choice 1; other
-			 		// devil choices still clear the level and take a life.
+			 		// devil choices still clear the level.
 			 		GameObject video = GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject))) as GameObject;
 					GameObject pandr = GameObject.Instantiate (Resources.Load("Sprites/Level7/PandR",typeof(GameObject))) as GameObject;
 					}
@@ -88,8 +88,6 @@ public class CompletionCheck : MonoBehaviour
 					GameObject.Destroy(GameObject.Find("S(Clone)"));
 					Globals.previouslevelnumber = Application.loadedLevel;
 		
-					// Unlike the general passed branch, a pass in scene 10 also takes a life.
-					Globals.lives = Globals.lives-1;
 					resultdetected =1;			
 			}
 	
@@ -161,7 +159,6 @@ public class CompletionCheck : MonoBehaviour
 				
 					Globals.previouslevelnumber = Application.loadedLevel;
 		
-					Globals.lives = Globals.lives-1;
 					resultdetected =1;			
 			}
 
@@ -230,7 +227,6 @@ public class CompletionCheck : MonoBehaviour
 					GameObject.Destroy(GameObject.Find("S(Clone)"));
 						
 					Globals.previouslevelnumber = Application.loadedLevel;
-					Globals.lives = Globals.lives-1;
 					resultdetected =1;			
 			}			
 	
@@ -376,7 +372,7 @@ public class CompletionCheck : MonoBehaviour
 					GameObject.Destroy(GameObject.Find("G(Clone)"));
 					GameObject.Destroy(GameObject.Find("S(Clone)"));
 				
-					// A pass outside scene 10 keeps lives unchanged.
+					// A pass keeps lives unchanged.
 					Globals.previouslevelnumber = Application.loadedLevel;
 				
 					// Setting the latch here also blocks the failed branches above on later

@@ -52,52 +52,49 @@ public class Results : MonoBehaviour
 		finalscoregui.text = Globals.totalscore.ToString();
 		finalscoregui.Commit();
 		
-		// The rank bands use strict bounds, so scores of exactly 500, 1000, 1800, 2300, 3000, 3800
-		// or 4500 keep no new rank; for example, 1000 leaves the text unchanged.
 		if (Globals.totalscore <500)
 		{
 			
 			finalrankinggui.text = "Frankenstein";
 			finalrankinggui.Commit();
 		}
-		if (Globals.totalscore >500 && Globals.totalscore <1000)
+		if (Globals.totalscore >=500 && Globals.totalscore <1000)
 		{
 			finalrankinggui.text = "Norman Bates";
 			finalrankinggui.Commit();
 		}
-		if (Globals.totalscore >1000 && Globals.totalscore <1800)
+		if (Globals.totalscore >=1000 && Globals.totalscore <1800)
 		{
 			finalrankinggui.text = "Damien";
 			finalrankinggui.Commit();
 		}
-		if (Globals.totalscore >1800 && Globals.totalscore <2300)
+		if (Globals.totalscore >=1800 && Globals.totalscore <2300)
 		{
 			finalrankinggui.text = "Candyman";
 			finalrankinggui.Commit();
 		}
-		if (Globals.totalscore >2300 && Globals.totalscore <3000)
+		if (Globals.totalscore >=2300 && Globals.totalscore <3000)
 		{
 			finalrankinggui.text = "Dracula";
 			finalrankinggui.Commit();
 		}
-		if (Globals.totalscore >3000 && Globals.totalscore <3800)
+		if (Globals.totalscore >=3000 && Globals.totalscore <3800)
 		{
 			finalrankinggui.text = "Hannibal Lecter";
 			finalrankinggui.Commit();
 		}
-		if (Globals.totalscore >3800 && Globals.totalscore <4500)
+		if (Globals.totalscore >=3800 && Globals.totalscore <4500)
 		{
 			finalrankinggui.text = "Jason Voorhees";
 			finalrankinggui.Commit();
 		}
-		if (Globals.totalscore >4500)
+		if (Globals.totalscore >=4500)
 		{
 			finalrankinggui.text = "Freddy Krueger";
 			finalrankinggui.Commit();
 		}
 		
-		// When the totals are equal neither branch sets the text, so it keeps its earlier value.
-		if (Globals.totalscore < Globals.bestscore)
+		if (Globals.totalscore <= Globals.bestscore)
 		
 		{
 			besteverscoregui.text = Globals.bestscore.ToString();
@@ -111,44 +108,44 @@ public class Results : MonoBehaviour
 		
 		
 		
-		// The same bands and edge cases as the current-score rank above.
+		// The same bands as the current-score rank above.
 		if (Globals.bestscore <500)
 		{
 			
 			besteverRankgui.text = "Frankenstein";
 			besteverRankgui.Commit();
 		}
-		if (Globals.bestscore >500 && Globals.bestscore <1000)
+		if (Globals.bestscore >=500 && Globals.bestscore <1000)
 		{
 			besteverRankgui.text = "Norman Bates";
 			besteverRankgui.Commit();
 		}
-		if (Globals.bestscore >1000 && Globals.bestscore <1800)
+		if (Globals.bestscore >=1000 && Globals.bestscore <1800)
 		{
 			besteverRankgui.text = "Damien";
 			besteverRankgui.Commit();
 		}
-		if (Globals.bestscore >1800 && Globals.bestscore <2300)
+		if (Globals.bestscore >=1800 && Globals.bestscore <2300)
 		{
 			besteverRankgui.text = "Candyman";
 			besteverRankgui.Commit();
 		}
-		if (Globals.bestscore >2300 && Globals.bestscore <3000)
+		if (Globals.bestscore >=2300 && Globals.bestscore <3000)
 		{
 			besteverRankgui.text = "Dracula";
 			besteverRankgui.Commit();
 		}
-		if (Globals.bestscore >3000 && Globals.bestscore <3800)
+		if (Globals.bestscore >=3000 && Globals.bestscore <3800)
 		{
 			besteverRankgui.text = "Hannibal Lecter";
 			besteverRankgui.Commit();
 		}
-		if (Globals.bestscore >3800 && Globals.bestscore <4500)
+		if (Globals.bestscore >=3800 && Globals.bestscore <4500)
 		{
 			besteverRankgui.text = "Jason Voorhees";
 			besteverRankgui.Commit();
 		}
-		if (Globals.bestscore >4500)
+		if (Globals.bestscore >=4500)
 		{
 			besteverRankgui.text = "Freddy Krueger";
 			besteverRankgui.Commit();
