@@ -342,14 +342,15 @@ public class JobTests
 	[Fact]
 	public void PracticeResultsSaveNothing()
 	{
-		PlayerPrefs.SetInt("PersonalBest", 100);
+		PlayerPrefs.SetInt("PersonalBest", 400);
 		Globals.practicemode = 1;
 		Globals.bestscore = 0;
 		Globals.totalscore = 300;
 		Results results = AddResults();
-		Scene.Run(0.02);
+		Scene.Run(0.1);
 		Assert.Equal("Just a Practice", results.besteverscoregui.shown);
-		Assert.Equal(100, PlayerPrefs.GetInt("PersonalBest"));
+		Assert.Equal("Just a Practice", results.besteverRankgui.shown);
+		Assert.Equal(400, PlayerPrefs.GetInt("PersonalBest"));
 	}
 
 	[Fact]

@@ -21,7 +21,7 @@ public class Results : MonoBehaviour
 	GameObject TwisterGO = Instantiate(Resources.Load("Sprites/Rate/RateMePopUp", typeof(GameObject))) as GameObject;
 
 
-	// In practice mode bestscore is not loaded here, but Update reloads it every frame.
+	// In practice mode bestscore is not loaded, and the best labels keep "Just a Practice".
 	if (Globals.practicemode == 0)	Globals.bestscore = PlayerPrefs.GetInt("PersonalBest");
 		
 	
@@ -93,6 +93,8 @@ public class Results : MonoBehaviour
 			finalrankinggui.text = "Freddy Krueger";
 			finalrankinggui.Commit();
 		}
+		
+		if (Globals.practicemode == 1)	return;
 		
 		if (Globals.totalscore <= Globals.bestscore)
 		
