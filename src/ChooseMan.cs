@@ -20,17 +20,15 @@ public class ChooseMan : MonoBehaviour
 		if (order == 1)
 		
 		{
-			GameObject TwisterGO =
-				Instantiate(Resources.Load("Sprites/Level5/LevelObjects2", typeof(GameObject))) as GameObject;
+			Instantiate(Resources.Load("Sprites/Level5/LevelObjects2", typeof(GameObject)));
 
-		};
+		}
 		
 		
 		if (order == 2)
 		
 		{	
-			GameObject TwisterGO =
-				Instantiate(Resources.Load("Sprites/Level5/LevelObjects3", typeof(GameObject))) as GameObject;
+			Instantiate(Resources.Load("Sprites/Level5/LevelObjects3", typeof(GameObject)));
 		}
 			
 		
@@ -38,8 +36,7 @@ public class ChooseMan : MonoBehaviour
 		if (order == 3)
 		
 		{	
-		GameObject TwisterGO =
-				Instantiate(Resources.Load("Sprites/Level5/LevelObjects", typeof(GameObject))) as GameObject;
+			Instantiate(Resources.Load("Sprites/Level5/LevelObjects", typeof(GameObject)));
 		}
 		}
 		}

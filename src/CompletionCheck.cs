@@ -25,14 +25,14 @@ public class CompletionCheck : MonoBehaviour
 					{
 			 		// Player 1 against devil 1 or 2 both show PandS; player 1 against devil 3
 			 		// shows nothing here and is handled only by the passed block below.
-			 		GameObject video = GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject))) as GameObject;
-			 		GameObject pands = GameObject.Instantiate (Resources.Load("Sprites/Level7/PandS",typeof(GameObject))) as GameObject;
+			 		GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject)));
+			 		GameObject.Instantiate (Resources.Load("Sprites/Level7/PandS",typeof(GameObject)));
 					}
 		//if devil paper choice is 2						
 				if((Globals.playerspaperchoice == 1)&&(Globals.devilspaperchoice == 2))
 					{
-					GameObject video = GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject))) as GameObject;
-					GameObject pands = GameObject.Instantiate (Resources.Load("Sprites/Level7/PandS",typeof(GameObject))) as GameObject;
+					GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject)));
+					GameObject.Instantiate (Resources.Load("Sprites/Level7/PandS",typeof(GameObject)));
 					}
 		//kill items
 					GameObject.Destroy(GameObject.Find("LevelObjects"));
@@ -68,8 +68,8 @@ public class CompletionCheck : MonoBehaviour
 					{
 			 		// Only devil choice 3 has a cut scene on a pass with player choice 1; other
 			 		// devil choices still clear the level.
-			 		GameObject video = GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject))) as GameObject;
-					GameObject pandr = GameObject.Instantiate (Resources.Load("Sprites/Level7/PandR",typeof(GameObject))) as GameObject;
+			 		GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject)));
+					GameObject.Instantiate (Resources.Load("Sprites/Level7/PandR",typeof(GameObject)));
 					}
 		//kill everything off
 		//kill items
@@ -102,14 +102,14 @@ public class CompletionCheck : MonoBehaviour
 				if((Globals.playerspaperchoice == 3)&&(Globals.devilspaperchoice == 1))
 					{
 			 		// Player 3 against devil 1 or 3 shows the same SandP scene on a fail.
-			 		GameObject video = GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject))) as GameObject;
-					GameObject sandp = GameObject.Instantiate (Resources.Load("Sprites/Level7/SandP",typeof(GameObject))) as GameObject;
+			 		GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject)));
+					GameObject.Instantiate (Resources.Load("Sprites/Level7/SandP",typeof(GameObject)));
 					}
 		//if devil paper choice is 3
 				if((Globals.playerspaperchoice == 3)&&(Globals.devilspaperchoice == 3))
 					{
-			 		GameObject video = GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject))) as GameObject;
-					GameObject sandp = GameObject.Instantiate (Resources.Load("Sprites/Level7/SandP",typeof(GameObject))) as GameObject;
+			 		GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject)));
+					GameObject.Instantiate (Resources.Load("Sprites/Level7/SandP",typeof(GameObject)));
 					}
 		//kill items
 					GameObject.Destroy(GameObject.Find("LevelObjects"));
@@ -138,8 +138,8 @@ public class CompletionCheck : MonoBehaviour
 				if((Globals.playerspaperchoice == 3)&&(Globals.devilspaperchoice == 2))
 					{
 					// Player 3 passing is expected only against devil 2, which shows SandS.
-					GameObject video = GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject))) as GameObject;
-					GameObject sands = GameObject.Instantiate (Resources.Load("Sprites/Level7/SandS",typeof(GameObject))) as GameObject;
+					GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject)));
+					GameObject.Instantiate (Resources.Load("Sprites/Level7/SandS",typeof(GameObject)));
 					}
 		//kill everything off
 		//kill items
@@ -170,14 +170,14 @@ public class CompletionCheck : MonoBehaviour
 				if((Globals.playerspaperchoice == 2)&&(Globals.devilspaperchoice == 2))
 					{
 			 		// Player 2 against devil 2 or 3 shows SisandR on a fail.
-			 		GameObject video = GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject))) as GameObject;
-					GameObject sisandr = GameObject.Instantiate (Resources.Load("Sprites/Level7/SisandR",typeof(GameObject))) as GameObject;
+			 		GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject)));
+					GameObject.Instantiate (Resources.Load("Sprites/Level7/SisandR",typeof(GameObject)));
 					}
 		//if devil paper choice is 3
 				if((Globals.playerspaperchoice == 2)&&(Globals.devilspaperchoice == 3))
 					{
-			 		GameObject video = GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject))) as GameObject;
-					GameObject sisandr = GameObject.Instantiate (Resources.Load("Sprites/Level7/SisandR",typeof(GameObject))) as GameObject;
+			 		GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject)));
+					GameObject.Instantiate (Resources.Load("Sprites/Level7/SisandR",typeof(GameObject)));
 					}
 		//kill items
 					GameObject.Destroy(GameObject.Find("LevelObjects"));
@@ -207,8 +207,8 @@ public class CompletionCheck : MonoBehaviour
 					{
 			 		// Player 2 passing is expected only against devil 1; this reuses the SandP
 			 		// prefab also used for player 3 failing.
-			 		GameObject video = GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject))) as GameObject;
-					GameObject sandp = GameObject.Instantiate (Resources.Load("Sprites/Level7/SandP",typeof(GameObject))) as GameObject;
+			 		GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject)));
+					GameObject.Instantiate (Resources.Load("Sprites/Level7/SandP",typeof(GameObject)));
 					}
 		//kill everything off
 		//kill items
@@ -241,47 +241,47 @@ public class CompletionCheck : MonoBehaviour
 					{
 					// VideoScreen is spawned alongside every cut scene as the frame the video
 					// plays on.
-					GameObject video = GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject))) as GameObject;
-					GameObject videob = GameObject.Instantiate (Resources.Load("Sprites/Level1/FailureVideo",typeof(GameObject))) as GameObject;
+					GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject)));
+					GameObject.Instantiate (Resources.Load("Sprites/Level1/FailureVideo",typeof(GameObject)));
 					// Only levels at indices 4, 7 and 9 have a failure sound.
-					GameObject sound = GameObject.Instantiate (Resources.Load("Sprites/Level1/splatsound",typeof(GameObject))) as GameObject;
+					GameObject.Instantiate (Resources.Load("Sprites/Level1/splatsound",typeof(GameObject)));
 					}
 				if(Application.loadedLevel == 5)
 					{
-					GameObject video = GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject))) as GameObject;
-					GameObject videob = GameObject.Instantiate (Resources.Load("Sprites/Level2/FailureVideo",typeof(GameObject))) as GameObject;
+					GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject)));
+					GameObject.Instantiate (Resources.Load("Sprites/Level2/FailureVideo",typeof(GameObject)));
 					}
 				if(Application.loadedLevel == 6)
 					{
-					GameObject video = GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject))) as GameObject;
-					GameObject videob = GameObject.Instantiate (Resources.Load("Sprites/Level3/FailureVideo",typeof(GameObject))) as GameObject;
+					GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject)));
+					GameObject.Instantiate (Resources.Load("Sprites/Level3/FailureVideo",typeof(GameObject)));
 					}
 				if(Application.loadedLevel == 7)
 					{
-					GameObject video = GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject))) as GameObject;
-					GameObject videob = GameObject.Instantiate (Resources.Load("Sprites/Level4/FailureVideo",typeof(GameObject))) as GameObject;
-					GameObject sound = GameObject.Instantiate (Resources.Load("Sprites/Level4/FireSound",typeof(GameObject))) as GameObject;
+					GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject)));
+					GameObject.Instantiate (Resources.Load("Sprites/Level4/FailureVideo",typeof(GameObject)));
+					GameObject.Instantiate (Resources.Load("Sprites/Level4/FireSound",typeof(GameObject)));
 					}
 				if(Application.loadedLevel == 8)
 					{
-					GameObject video = GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject))) as GameObject;
-					GameObject videob = GameObject.Instantiate (Resources.Load("Sprites/Level5/FailureVideo",typeof(GameObject))) as GameObject;
+					GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject)));
+					GameObject.Instantiate (Resources.Load("Sprites/Level5/FailureVideo",typeof(GameObject)));
 					}
 				if(Application.loadedLevel == 9)
 					{
-					GameObject video = GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject))) as GameObject;
-					GameObject videob = GameObject.Instantiate (Resources.Load("Sprites/Level6/FailureVideo",typeof(GameObject))) as GameObject;
-					GameObject sound = GameObject.Instantiate (Resources.Load("Sprites/Level6/PianoCrash",typeof(GameObject))) as GameObject;
+					GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject)));
+					GameObject.Instantiate (Resources.Load("Sprites/Level6/FailureVideo",typeof(GameObject)));
+					GameObject.Instantiate (Resources.Load("Sprites/Level6/PianoCrash",typeof(GameObject)));
 					}
 				if(Application.loadedLevel == 11)
 					{
-					GameObject video = GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject))) as GameObject;
-					GameObject videob = GameObject.Instantiate (Resources.Load("Sprites/Level8/FailureVideo",typeof(GameObject))) as GameObject;
+					GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject)));
+					GameObject.Instantiate (Resources.Load("Sprites/Level8/FailureVideo",typeof(GameObject)));
 					}
 				if(Application.loadedLevel == 12)
 					{
-					GameObject video = GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject))) as GameObject;
-					GameObject videob = GameObject.Instantiate (Resources.Load("Sprites/Level9/FailureVideo",typeof(GameObject))) as GameObject;
+					GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject)));
+					GameObject.Instantiate (Resources.Load("Sprites/Level9/FailureVideo",typeof(GameObject)));
 					}
 //kill items
 					GameObject.Destroy(GameObject.Find("LevelObjects"));
@@ -315,47 +315,47 @@ public class CompletionCheck : MonoBehaviour
 			{
 				if(Application.loadedLevel == 4)
 					{
-					GameObject video = GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject))) as GameObject;
-					GameObject videob = GameObject.Instantiate (Resources.Load("Sprites/Level1/PassedVideo",typeof(GameObject))) as GameObject;
+					GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject)));
+					GameObject.Instantiate (Resources.Load("Sprites/Level1/PassedVideo",typeof(GameObject)));
 					}
 				if(Application.loadedLevel == 5)
 					{
-					GameObject video = GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject))) as GameObject;
-					GameObject videob = GameObject.Instantiate (Resources.Load("Sprites/Level2/PassedVideo",typeof(GameObject))) as GameObject;
+					GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject)));
+					GameObject.Instantiate (Resources.Load("Sprites/Level2/PassedVideo",typeof(GameObject)));
 					}
 				if(Application.loadedLevel == 6)
 					{
-					GameObject video = GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject))) as GameObject;
-					GameObject videob = GameObject.Instantiate (Resources.Load("Sprites/Level3/PassedVideo",typeof(GameObject))) as GameObject;
+					GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject)));
+					GameObject.Instantiate (Resources.Load("Sprites/Level3/PassedVideo",typeof(GameObject)));
 					}
 				if(Application.loadedLevel == 7)
 					{
-					GameObject video = GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject))) as GameObject;
-					GameObject videob = GameObject.Instantiate (Resources.Load("Sprites/Level4/PassedVideo",typeof(GameObject))) as GameObject;
+					GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject)));
+					GameObject.Instantiate (Resources.Load("Sprites/Level4/PassedVideo",typeof(GameObject)));
 					}
 				if(Application.loadedLevel == 8)
 					{
-					GameObject video = GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject))) as GameObject;
-					GameObject videob = GameObject.Instantiate (Resources.Load("Sprites/Level5/PassedVideo",typeof(GameObject))) as GameObject;
+					GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject)));
+					GameObject.Instantiate (Resources.Load("Sprites/Level5/PassedVideo",typeof(GameObject)));
 					// Only the levels at indices 8 and 9 play a sound on a pass.
-					GameObject drink = GameObject.Instantiate (Resources.Load("Sprites/Level5/Drinksound",typeof(GameObject))) as GameObject;
+					GameObject.Instantiate (Resources.Load("Sprites/Level5/Drinksound",typeof(GameObject)));
 					}
 				if(Application.loadedLevel == 9)
 					{
-					GameObject video = GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject))) as GameObject;
-					GameObject videob = GameObject.Instantiate (Resources.Load("Sprites/Level6/PassedVideo",typeof(GameObject))) as GameObject;
+					GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject)));
+					GameObject.Instantiate (Resources.Load("Sprites/Level6/PassedVideo",typeof(GameObject)));
 					// The PianoCrash sound is used for both pass and fail at index 9.
-					GameObject sound = GameObject.Instantiate (Resources.Load("Sprites/Level6/PianoCrash",typeof(GameObject))) as GameObject;
+					GameObject.Instantiate (Resources.Load("Sprites/Level6/PianoCrash",typeof(GameObject)));
 					}
 				if(Application.loadedLevel == 11)
 					{
-					GameObject video = GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject))) as GameObject;
-					GameObject videob = GameObject.Instantiate (Resources.Load("Sprites/Level8/PassedVideo",typeof(GameObject))) as GameObject;
+					GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject)));
+					GameObject.Instantiate (Resources.Load("Sprites/Level8/PassedVideo",typeof(GameObject)));
 					}
 				if(Application.loadedLevel == 12)
 					{
-					GameObject video = GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject))) as GameObject;
-					GameObject videob = GameObject.Instantiate (Resources.Load("Sprites/Level9/PassedVideo",typeof(GameObject))) as GameObject;
+					GameObject.Instantiate (Resources.Load("Sprites/MoiveScreen/VideoScreen",typeof(GameObject)));
+					GameObject.Instantiate (Resources.Load("Sprites/Level9/PassedVideo",typeof(GameObject)));
 					}
 //kill items
 					GameObject.Destroy(GameObject.Find("LevelObjects"));

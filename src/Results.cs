@@ -18,7 +18,7 @@ public class Results : MonoBehaviour
 	
 	
 	// The rate popup is made on every visit to the results screen.
-	GameObject TwisterGO = Instantiate(Resources.Load("Sprites/Rate/RateMePopUp", typeof(GameObject))) as GameObject;
+	Instantiate(Resources.Load("Sprites/Rate/RateMePopUp", typeof(GameObject)));
 
 
 	// In practice mode bestscore is not loaded, and the best labels keep "Just a Practice".
