@@ -1,5 +1,5 @@
-// One test a job of ../shared/JOBS.md, then the rules those jobs rest on. The scripts share static
-// values, so the tests run one at a time.
+// One test for each thing the game's scripts do, then the rules those rest on. The scripts share
+// static values, so the tests run one at a time.
 using System;
 using System.IO;
 using UnityEngine;
@@ -147,7 +147,7 @@ public class JobTests
 		Application.LoadLevel(10);
 		Add<CompletionCheck>("Check");
 		Component player = new GameObject("Choice").AddComponent(choice);
-		Scene.Run(0.02);
+		Scene.Run(Scene.frameLength);
 		Globals.devilspaperchoice = devil;
 		choice.GetField("showmedevil").SetValue(player, devil);
 		Click(player);
@@ -203,13 +203,13 @@ public class JobTests
 		Component[] choices = { devil, Add<Scissors>("Scissors"), Add<Stone>("Stone") };
 		Click(choices[1]);
 		Assert.Equal(0, Globals.levelpassed);
-		Scene.Run(0.02);
+		Scene.Run(Scene.frameLength);
 		Assert.InRange(Globals.devilspaperchoice, 1, 3);
 		int[] beaten = { 3, 1, 2 };
 		for (int devilChoice = 1; devilChoice <= 3; devilChoice++)
 		{
 			Globals.devilspaperchoice = devil.showmedevil = devilChoice;
-			Scene.Run(0.02);
+			Scene.Run(Scene.frameLength);
 			for (int player = 0; player < 3; player++)
 			{
 				Click(choices[player]);
@@ -256,7 +256,7 @@ public class JobTests
 	{
 		TapClimbStairs stairs = Add<TapClimbStairs>("Stairs");
 		stairs.ones = Add<tk2dSpriteAnimator>("Climber");
-		Scene.Run(0.02);
+		Scene.Run(Scene.frameLength);
 		stairs.gameObject.SendMessage("OnMouseDown");
 		stairs.gameObject.SendMessage("OnMouseDown");
 		Assert.Equal("1", stairs.ones.shown);
@@ -333,7 +333,7 @@ public class JobTests
 		PlayerPrefs.SetInt("PersonalBest", score);
 		Globals.totalscore = score;
 		Results results = AddResults();
-		Scene.Run(0.02);
+		Scene.Run(Scene.frameLength);
 		Assert.Equal(rank, results.finalrankinggui.shown);
 		Assert.Equal(rank, results.besteverRankgui.shown);
 		Assert.Equal(score.ToString(), results.besteverscoregui.shown);
@@ -372,17 +372,17 @@ public class JobTests
 	{
 		AudioSource music = Add<AudioSource>("Music");
 		Add<PlayMusic>("Music");
-		Scene.Run(0.02);
+		Scene.Run(Scene.frameLength);
 		Assert.True(music.isPlaying);
 		Application.LoadLevel(1);
 		Add<AudioSource>("Music2");
 		Add<PlayMusic>("Music2");
 		Assert.Equal(new[] { "Music" }, Scene.objects.ConvertAll(gameObject => gameObject.name));
 		MusicGlobal.musicon = 0;
-		Scene.Run(0.02);
+		Scene.Run(Scene.frameLength);
 		Assert.False(music.isPlaying);
 		MusicGlobal.musicon = 1;
-		Scene.Run(0.02);
+		Scene.Run(Scene.frameLength);
 		Assert.True(music.isPlaying);
 	}
 
@@ -406,11 +406,11 @@ public class JobTests
 	{
 		AudioSource loud = Add<AudioSource>("Loud");
 		loud.gameObject.AddComponent<PlaySound>();
-		Scene.Run(0.02);
+		Scene.Run(Scene.frameLength);
 		MusicGlobal.soundfxon = 0;
 		AudioSource quiet = Add<AudioSource>("Quiet");
 		quiet.gameObject.AddComponent<PlaySound>();
-		Scene.Run(0.02);
+		Scene.Run(Scene.frameLength);
 		Assert.True(loud.isPlaying);
 		Assert.False(quiet.isPlaying);
 	}
